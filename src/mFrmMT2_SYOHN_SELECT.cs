@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Windows.Forms;
@@ -114,6 +115,95 @@ namespace frmMT2_SYOHN_SELECT
 			public int intSIZE;
 		}
 
+		public bool mblnOutFlag;
+		public int mintOutSYOHN_Max;
+		public bool mblnMultiSelect;
+		public OUTData[] mudtOutSYOHN;
+		private DataTable mDBTableOut = new DataTable();
+		private int mintSiire_CD;
+		private string mstrSiire_NM;
+
+		private void mFrmMT2_SYOHN_SELECT_Load(object sender, EventArgs e)
+		{
+			//複数選択時は選択列を表示
+			if (mblnMultiSelect) {
+				this.dgvBody.Columns.Add(new DataGridViewCheckBoxColumn { Name = "SEL" });
+			}
+		}
+
+		//選択列の切替（CheckState.Checkedは整数で1）
+		private void dgvBody_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex >= 0 && this.dgvBody.Columns[e.ColumnIndex].Name == "SEL") {
+				DataGridViewCell objCell = this.dgvBody[e.ColumnIndex, e.RowIndex];
+				objCell.Value = Conversions.ToInteger(objCell.Value) == 1 ? CheckState.Unchecked : CheckState.Checked;
+			}
+		}
+
+		//検索
+		private void btn検索_Click(object sender, EventArgs e)
+		{
+			string strWhere = " where A.BUMON between :BUMONF and :BUMONT" + (Conversion.Val(this.txtSiire_CD.Text) == 0 ? "" : " and A.SIIRE = :SIIRE");
+			Oracle.DataAccess.Client.OracleCommand objCmd;
+
+			mDBTableOut = new DataTable();
+			if (GetSearchCount(strWhere) > 0) {
+				objCmd = new Oracle.DataAccess.Client.OracleCommand { CommandText = "select * from SYOHN A" + strWhere + " order by CD", Connection = ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate };
+				this.subBind(objCmd);
+				new Oracle.DataAccess.Client.OracleDataAdapter(objCmd).Fill(mDBTableOut);
+			}
+			this.dgvBody.DataSource = mDBTableOut;
+			//mDBTableOutと行を揃えるため並替えなし
+			foreach (DataGridViewColumn objCol in this.dgvBody.Columns) {
+				objCol.SortMode = DataGridViewColumnSortMode.NotSortable;
+			}
+		}
+
+		//検索条件の値をバインド（部門TOの空白・0は9999まで）
+		private void subBind(Oracle.DataAccess.Client.OracleCommand objCmd)
+		{
+			long lngTo = (long)Conversion.Val(this.txt部門T.Text);
+
+			objCmd.Parameters.Add("BUMONF", (long)Conversion.Val(this.txt部門F.Text));
+			objCmd.Parameters.Add("BUMONT", lngTo == 0 ? 9999 : lngTo);
+			if (Conversion.Val(this.txtSiire_CD.Text) != 0) {
+				objCmd.Parameters.Add("SIIRE", (long)Conversion.Val(this.txtSiire_CD.Text));
+			}
+		}
+
+		//決定
+		private void btn決定_Click(object sender, EventArgs e)
+		{
+			if (this.dgvBody.SelectedRows.Count == 0) {
+				return;
+			}
+			subOutData_Set();
+			this.Close();
+		}
+
+		private void txt部門_KeyDown(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.End) {
+				this.SubEnd_Key_Down(Conversions.ToInteger(((Control)sender).Tag));
+			}
+		}
+
+		//ＨＯＭＥキー押下時
+		private void subHome_Key_Down(int intMaster)
+		{
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mobjCmn = ModSYOHN_SELECT_Main.gobjCommDB;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mcnnMate = ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mblnInCond1_Flag = false;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mblnInCond2_Flag = false;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mintInMaster = intMaster;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.mintInKaisya = ModSYOHN_SELECT_Main.gintIni会社;
+			ModSYOHN_SELECT_Main.gFrmMs_Get.ShowDialog();
+			if (ModSYOHN_SELECT_Main.gFrmMs_Get.mblnOutFlag) {
+				this.mintSiire_CD = (int)ModSYOHN_SELECT_Main.gFrmMs_Get.mlngOutCD;
+				this.mstrSiire_NM = ModSYOHN_SELECT_Main.gFrmMs_Get.mstrOutNM;
+			}
+		}
+
 		private void subOutData_Set()
 		{
 			int intRow;
@@ -185,6 +275,9 @@ namespace frmMT2_SYOHN_SELECT
 
 				mudtOutSYOHN[intCnt].intCOLOR = Conversions.ToInteger(this.dgvBody.SelectedRows[0].Cells["COLORNO"].Value);
 				mudtOutSYOHN[intCnt].intSIZE = Conversions.ToInteger(this.dgvBody.SelectedRows[0].Cells["SIZENO"].Value);
+
+				mblnOutFlag = true;
+				mintOutSYOHN_Max = 1;
 			}
 		}
 
@@ -229,6 +322,7 @@ namespace frmMT2_SYOHN_SELECT
 
 			try {
 				objCmd.CommandText = strSQL;
+				this.subBind(objCmd);
 				objCmd.Connection = ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate;
 				objDataReader = objCmd.ExecuteReader();
 				if (objDataReader.Read()) {
@@ -319,7 +413,7 @@ namespace frmMT2_SYOHN_SELECT
 									break;
 								case 22:
 									this.txt部門T.Text = Strings.Format(ModSYOHN_SELECT_Main.gFrmMs_Get.mlngOutCD, "###0");
-									this.SubEnd_Key_Down(C_Top_Note);
+									this.SubEnd_Key_Down(22);
 									break;
 							}
 						}
