@@ -119,7 +119,7 @@ namespace frmMT2_SYOHN_SELECT
 		public int mintOutSYOHN_Max;
 		public bool mblnMultiSelect;
 		public OUTData[] mudtOutSYOHN;
-		private DataTable mDBTableOut = new DataTable();
+		private DataTable mDBTableOut;
 		private int mintSiire_CD;
 		private string mstrSiire_NM;
 
