@@ -22,11 +22,13 @@ namespace clsTENPO
 			objCmd.Parameters.Add("KAISYA", mudtTENPO[0].mintKAISYA);
 			objCmd.Parameters.Add("CD", mudtTENPO[0].mintCD);
 			OracleDataReader objDataReader = objCmd.ExecuteReader();
-			if (!objDataReader.Read()) {
-				return false;
+			bool blnRTN = objDataReader.Read();
+			if (blnRTN) {
+				mudtTENPO[0].mstrNM = Conversions.ToString(objDataReader[0]);
 			}
-			mudtTENPO[0].mstrNM = Conversions.ToString(objDataReader[0]);
-			return true;
+			objDataReader.Close();
+			objCmd.Dispose();
+			return blnRTN;
 		}
 	}
 }

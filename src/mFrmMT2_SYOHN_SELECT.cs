@@ -174,7 +174,7 @@ namespace frmMT2_SYOHN_SELECT
 		//決定
 		private void btn決定_Click(object sender, EventArgs e)
 		{
-			if (this.dgvBody.SelectedRows.Count == 0) {
+			if (this.dgvBody.SelectedRows.Count == 0 || this.txt店舗.Text.Trim() == "") {
 				return;
 			}
 			subOutData_Set();
@@ -233,11 +233,11 @@ namespace frmMT2_SYOHN_SELECT
 						mudtOutSYOHN[intCnt].decDKIN = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["DKIN"].Value);
 						mudtOutSYOHN[intCnt].decUKIN = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["UKIN"].Value);
 						mudtOutSYOHN[intCnt].intMIX = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["MIX"].Value);
-						mudtOutSYOHN[intCnt].decTEIKA = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["TEIKA"].Value);
-						mudtOutSYOHN[intCnt].decDKINS = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["DKINS"].Value);
-						mudtOutSYOHN[intCnt].decUKINS = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["UKINS"].Value);
-						mudtOutSYOHN[intCnt].decDKINZ = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["DKINZ"].Value);
-						mudtOutSYOHN[intCnt].decUKINZ = Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["UKINZ"].Value);
+						mudtOutSYOHN[intCnt].decTEIKA = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["TEIKA"].Value);
+						mudtOutSYOHN[intCnt].decDKINS = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["DKINS"].Value);
+						mudtOutSYOHN[intCnt].decUKINS = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["UKINS"].Value);
+						mudtOutSYOHN[intCnt].decDKINZ = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["DKINZ"].Value);
+						mudtOutSYOHN[intCnt].decUKINZ = Conversions.ToDecimal(this.dgvBody.Rows[intRow2].Cells["UKINZ"].Value);
 
 						mudtOutSYOHN[intCnt].intTENPO = Conversions.ToInteger(this.txt店舗.Text.Trim());
 						mudtOutSYOHN[intCnt].strTenpo = this.lbl店舗名.Text;
@@ -265,7 +265,7 @@ namespace frmMT2_SYOHN_SELECT
 				mudtOutSYOHN[intCnt].decDKIN = Conversions.ToDecimal(this.dgvBody.SelectedRows[0].Cells["DKIN"].Value);
 				mudtOutSYOHN[intCnt].decUKIN = Conversions.ToDecimal(this.dgvBody.SelectedRows[0].Cells["UKIN"].Value);
 				mudtOutSYOHN[intCnt].intMIX = Conversions.ToInteger(this.dgvBody.SelectedRows[0].Cells["MIX"].Value);
-				mudtOutSYOHN[intCnt].decTEIKA = Conversions.ToInteger(this.dgvBody.SelectedRows[0].Cells["TEIKA"].Value);
+				mudtOutSYOHN[intCnt].decTEIKA = Conversions.ToDecimal(this.dgvBody.SelectedRows[0].Cells["TEIKA"].Value);
 
 				mudtOutSYOHN[intCnt].intTENPO = Conversions.ToInteger(this.txt店舗.Text.Trim());
 				mudtOutSYOHN[intCnt].strTenpo = this.lbl店舗名.Text;
@@ -328,12 +328,14 @@ namespace frmMT2_SYOHN_SELECT
 				if (objDataReader.Read()) {
 					intcnt = Conversions.ToInteger(objDataReader[0]);
 				}
+				objDataReader.Close();
 
-			} catch (Exception) {
+			} catch (Exception ex) {
 				//エラー出力
-				ModSYOHN_SELECT_Main.gobjCommDB.psbログ出力ERR(ModSYOHN_SELECT_Main.gstrPGMID, strSQL, null);
+				ModSYOHN_SELECT_Main.gobjCommDB.psbログ出力ERR(ModSYOHN_SELECT_Main.gstrPGMID, strSQL, ex.Message);
 				intcnt = -1;
 			}
+			objCmd.Dispose();
 
 			return intcnt;
 		}

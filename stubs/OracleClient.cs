@@ -26,6 +26,7 @@ namespace Oracle.DataAccess.Client
 		public OracleParameterCollection Parameters { get { return new OracleParameterCollection { prm = cmd.Parameters }; } }
 		internal SqliteCommand Prepared() { cmd.Connection = Connection.cnn; return cmd; }
 		public OracleDataReader ExecuteReader() { return new OracleDataReader { rdr = Prepared().ExecuteReader() }; }
+		public void Dispose() { cmd.Dispose(); }
 	}
 
 	public class OracleDataReader
@@ -33,6 +34,7 @@ namespace Oracle.DataAccess.Client
 		internal SqliteDataReader rdr;
 		public bool Read() { return rdr.Read(); }
 		public object this[int i] { get { return rdr[i]; } }
+		public void Close() { rdr.Close(); }
 	}
 
 	public class OracleDataAdapter

@@ -11,10 +11,11 @@ public class Tests
 {
 	static string strDir = AppDomain.CurrentDomain.BaseDirectory;
 	mFrmMT2_SYOHN_SELECT frm;
+	string strFile = Path.GetTempFileName();
 
 	public Tests()
 	{
-		OracleConnection cnn = Db(Path.GetTempFileName());
+		OracleConnection cnn = Db(strFile);
 		ModSYOHN_SELECT_Main.gintIni会社 = 1;
 		ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate = cnn;
 		ModSYOHN_SELECT_Main.gobjTENPO.mcnnMate = cnn;
@@ -28,7 +29,7 @@ public class Tests
 		new OracleCommand { Connection = cnn, CommandText = File.ReadAllText(Path.Combine(strDir, "schema.sql")) + @"
 insert into TENPO values (1, 1, '本店'), (1, 2, '駅前店'), (2, 3, '他社店');
 insert into HANYO values (1, 6, 1, '食品', 0, 0), (1, 6, 2, '衣料', 0, 0), (1, 5, 10, '菓子', 1, 0), (1, 5, 20, '紳士服', 2, 0), (1, 5, 21, '婦人服', 2, 0), (1, 8, 100, '山田商事', 0, 0), (1, 8, 200, '鈴木物産', 0, 0);
-insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0, 0, 0, 1, 1, 'H1001', 100), (1002, 'お茶', 11, 1, 1, 1, 60, 90, 0, 100, 0, 0, 0, 0, 2, 2, 'H1002', 200), (2001, 'シャツ', 20, 2, 1, 1, 900, 1500, 0, 2000, 0, 0, 0, 0, 3, 4, 'H2001', 100);" }.ExecuteReader();
+insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0, 0, 0.5, 1, 1, 'H1001', 100), (1002, 'お茶', 11, 1, 1, 1, 60, 90, 0, 100.5, 0, 0, 0, 0, 2, 2, 'H1002', 200), (2001, 'シャツ', 20, 2, 1, 1, 900, 1500, 0, 2000, 0, 0, 0, 0, 3, 4, 'H2001', 100);" }.ExecuteReader();
 		return cnn;
 	}
 
@@ -101,6 +102,13 @@ insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0,
 		frm.txtSiire_CD.Text = "100";
 		frm.btn検索.PerformClick();
 		Assert.Equal("1001", CDs());
+		//店舗名取得・検索後も他の接続から書込める
+		Call(frm.txt店舗, "OnLeave", EventArgs.Empty);
+		OracleConnection cnn = new OracleConnection("Data Source=" + strFile);
+		cnn.Open();
+		new OracleCommand { Connection = cnn, CommandText = "insert into SYOHN (CD, BUMON, SIIRE) values (1003, 5, 100)" }.ExecuteReader();
+		frm.btn検索.PerformClick();
+		Assert.Equal("1001,1003", CDs());
 	}
 
 	[Fact]
@@ -110,7 +118,7 @@ insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0,
 		ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate = new OracleConnection("Data Source=" + Path.GetTempFileName());
 		ModSYOHN_SELECT_Main.gobjCommDB.mcnnMate.Open();
 		Assert.Equal(-1, Call(frm, "GetSearchCount", ""));
-		Assert.EndsWith("select COUNT(CD) from SYOHN A\t", File.ReadLines(Path.Combine(strDir, "ERR.log")).Last());
+		Assert.EndsWith("select COUNT(CD) from SYOHN A\tSQLite error\r\nno such table: SYOHN" + Environment.NewLine, File.ReadAllText(Path.Combine(strDir, "ERR.log")));
 		frm.btn検索.PerformClick();
 		Assert.Equal("", CDs());
 	}
@@ -120,11 +128,15 @@ insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0,
 	{
 		Show(false);
 		frm.dgvBody.CurrentCell = frm.dgvBody[0, 1];
+		frm.txt店舗.Text = "";
+		frm.btn決定.PerformClick();
+		Assert.True(frm.Visible);
+		frm.txt店舗.Text = "1";
 		frm.btn決定.PerformClick();
 		Assert.False(frm.Visible);
 		Assert.Equal(1, frm.mintOutSYOHN_Max);
 		Assert.True(frm.mblnOutFlag);
-		Assert.Equal(new object[] { 1, 1002L, "お茶", "H1002" }, new object[] { frm.mudtOutSYOHN[0].intTENPO, frm.mudtOutSYOHN[0].lngCD, frm.mudtOutSYOHN[0].strSYOHNNM, frm.mudtOutSYOHN[0].strHINBAN });
+		Assert.Equal(new object[] { 1, 1002L, "お茶", "H1002", 100.5m }, new object[] { frm.mudtOutSYOHN[0].intTENPO, frm.mudtOutSYOHN[0].lngCD, frm.mudtOutSYOHN[0].strSYOHNNM, frm.mudtOutSYOHN[0].strHINBAN, frm.mudtOutSYOHN[0].decTEIKA });
 	}
 
 	//設定ファイルのDBで起動し、複数選択の結果を標準出力へ
@@ -147,5 +159,6 @@ insert into SYOHN values (1001, 'チョコ', 10, 1, 1, 1, 80, 100, 0, 120, 0, 0,
 		};
 		ModSYOHN_SELECT_Main.Main(new[] { "/M" });
 		Assert.Equal("1\t1001\tチョコ\tH1001\n1\t2001\tシャツ\tH2001\n", objOut.ToString().Replace("\r", ""));
+		Assert.Equal(0.5m, frm.mudtOutSYOHN[0].decUKINZ);
 	}
 }
