@@ -12,7 +12,7 @@ namespace frmMT2_SYOHN_SELECT
 		internal TextBox txtSiire_CD = new TextBox { Location = new Point(70, 70), Width = 60 };
 		internal Label lblSiire_NM = new Label { Location = new Point(140, 73), Width = 200 };
 		internal Button btn検索 = new Button { Location = new Point(400, 68), Text = "検索" };
-		internal DataGridView dgvBody = new DataGridView { Location = new Point(10, 100), Size = new Size(580, 300), Anchor = (AnchorStyles)15, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
+		internal DataGridView dgvBody = new DataGridView { Location = new Point(10, 100), Size = new Size(580, 300), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
 		internal Button btn決定 = new Button { Location = new Point(515, 410), Anchor = AnchorStyles.Bottom | AnchorStyles.Right, Text = "決定" };
 
 		public mFrmMT2_SYOHN_SELECT()
