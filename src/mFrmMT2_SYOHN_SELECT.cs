@@ -218,8 +218,7 @@ namespace frmMT2_SYOHN_SELECT
 
 			intCnt = 0;
 			if (mblnMultiSelect) {
-				var loopTo = intRow - 1;
-				for (intRow2 = 0; intRow2 <= loopTo; intRow2++) {
+				for (intRow2 = 0; intRow2 < intRow; intRow2++) {
 					this.mudtOutSYOHN = (OUTData[])Utils.CopyArray(this.mudtOutSYOHN, new OUTData[intCnt + 1]);
 
 					if (Conversions.ToInteger(this.dgvBody.Rows[intRow2].Cells["SEL"].Value) == 1) {
