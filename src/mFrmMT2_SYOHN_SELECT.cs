@@ -423,16 +423,14 @@ namespace frmMT2_SYOHN_SELECT
 			}
 		}
 
-		private void txtSiire_CD_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
+		private void txtSiire_CD_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (e.KeyCode == System.Windows.Forms.Keys.Home) {
+			if (e.KeyCode == Keys.Home) {
 				subHome_Key_Down(8);
 
 				this.txtSiire_CD.Text = Strings.Format(this.mintSiire_CD, "");
 				this.lblSiire_NM.Text = this.mstrSiire_NM;
 			}
-
-			return;
 		}
 	}
 }
